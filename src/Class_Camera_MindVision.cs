@@ -10,7 +10,6 @@ using System.IO;
 using FormTextShow;
 using System.Threading;
 using Emgu;
-using Emgu.CV.CvEnum;
 using MVSDK;
 using static MVSDK.MvApi;
 using tSdkCameraDevInfo = MVSDK.tSdkCameraDevInfo;

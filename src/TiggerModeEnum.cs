@@ -2,9 +2,6 @@ using System.Windows.Forms;
 
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.CV.Features2D;
-using Emgu.Util;
-using Emgu.CV.CvEnum;
 
 using MVSDK;
 using System.Windows.Forms.VisualStyles;
