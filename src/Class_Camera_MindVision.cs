@@ -270,8 +270,8 @@ namespace CM_MindVision
 
                             //设置回调
                             MvApi.CameraSetCallbackFunction(m_CameraList[i].m_hCamera, m_CameraList[i].m_CaptureCallback, m_CameraList[i].m_iCaptureCallbackCtx, ref m_CameraList[i].pCaptureCallOld);
-                            // Starting acquisition here means callbacks begin immediately. They
-                            // are ignored until GetMat is armed.
+                            // Starting acquisition here means callbacks begin immediately. Frames
+                            // in continuous mode are ignored until GetMat is armed.
                             CameraPlay(m_CameraList[i].m_hCamera);
                         }
 
@@ -291,10 +291,12 @@ namespace CM_MindVision
         private void ImageCaptureCallback(int hCamera, IntPtr pFrameBuffer, ref tSdkFrameHead pFrameHead, IntPtr pContext)
         {
            
-            // GetMat is one flag shared by all cameras. Frames that arrive while it is false are
-            // dropped before any conversion or event signalling. A hardware-triggered frame is
-            // therefore only kept if a software request has armed the flag.
-            if (!GetMat) return;
+            int trigger = 0;//0连续采集，1软触发 2硬触发
+            MvApi.CameraGetTriggerMode(hCamera, ref trigger);
+            // GetMat is one flag shared by all cameras. Frames of a camera not in hardware-trigger
+            // mode that arrive while it is false are dropped before any conversion or event
+            // signalling; hardware-triggered frames always go through.
+            if (!GetMat && trigger != 2) return;
             
             //生产指定相机的Mat类型
             int hindex = 0;
@@ -333,13 +335,11 @@ namespace CM_MindVision
             #region 硬触发时响应采集图像指令
             try
             {
-            int trigger = 0;//0连续采集，1软触发 2硬触发
             //此处不检查，主要是因为软触发切硬触发的转移，导致在拿完图的时候转移会报错，由于理解不深，因此通过try捕获异常处理
-            MvApi.CameraGetTriggerMode(hCamera, ref trigger);
             if (trigger == 2)
             {
                 // For hardware-triggered frames, the camera's configured m_CCDMode is passed on to
-                // the main flow. Exceptions from the mode query are swallowed here.
+                // the main flow. Exceptions from the main flow are swallowed here.
                 WCLCCDMotion.UC_Main.Instance.DealT1Ordor(Class_Par.m_ListPar[hindex].m_CCDMode, false, true);
             }
             }

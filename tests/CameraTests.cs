@@ -138,6 +138,19 @@ namespace CM_MindVision.Tests
         }
 
         [Fact]
+        public void HardwareTrigger_StoresTheFrameAndTellsTheMainFlow()
+        {
+            SaveOpenSlots(0, 1);
+            Camera.InitCameraDevice();
+            new Class_ToolMindVision().SetTiggerMode(0, TiggerModeEnum.ExternalTriggering);
+            // The continuous frame that init started was not armed, so it was not stored.
+            Assert.Null(Camera.GetCameraIntptr(0));
+            MvApi.PulseTriggerInput(Handle(0));
+            Assert.Contains("DealT1Ordor: 10, False, True", Output.ToString());
+            Assert.Equal(100, Pixel(Camera.GetCameraIntptr(0), 0));
+        }
+
+        [Fact]
         public void Close_ReleasesEveryCamera()
         {
             Camera.InitCameraDevice();
