@@ -224,8 +224,8 @@ namespace CM_MindVision
                         }
                         else
                         {
-                            Class_Par.LoadCameraConfig(i);
                             Class_Par.m_ListPar[i].m_hCamera = m_CameraList[i].m_hCamera;
+                            Class_Par.LoadCameraConfig(i);
 
                             //获得相机的处理能力
                             MvApi.CameraGetCapability(m_CameraList[i].m_hCamera, out m_CameraList[i].tCameraCapability);

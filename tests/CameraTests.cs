@@ -151,6 +151,17 @@ namespace CM_MindVision.Tests
         }
 
         [Fact]
+        public void SavedSettings_AreAppliedWhenTheCamerasAreOpenedAgain()
+        {
+            var first = new Class_Camera_MindVision();
+            first.InitCameraDevice();
+            first.SetCameraExposure(0, 5000);
+            first.CloseCameraDevice();
+            Camera.InitCameraDevice();
+            Assert.Equal(50, Pixel(Camera.GetCameraIntptr(0), 0));
+        }
+
+        [Fact]
         public void Close_ReleasesEveryCamera()
         {
             Camera.InitCameraDevice();
