@@ -439,6 +439,10 @@ namespace CM_MindVision
         #region 调整白平衡
         public override int SetRGBGain(int index, int R, int G, int B)
         {
+            if (Class_Par.m_ListPar[index].m_Using)
+            {
+                MvApi.CameraSetGain(m_CameraList[index].m_hCamera, R, G, B);
+            }
             return 0;
         }
         #endregion

@@ -162,6 +162,15 @@ namespace CM_MindVision.Tests
         }
 
         [Fact]
+        public void SetRGBGain_ShowsInTheColourFrame()
+        {
+            Camera.InitCameraDevice();
+            Assert.Equal(0, Camera.SetRGBGain(0, 200, 100, 50));
+            Mat frame = Camera.GetCameraIntptr(0);
+            Assert.Equal(new byte[] { 50, 100, 200 }, new[] { Pixel(frame, 0), Pixel(frame, 1), Pixel(frame, 2) });
+        }
+
+        [Fact]
         public void Close_ReleasesEveryCamera()
         {
             Camera.InitCameraDevice();
