@@ -57,7 +57,7 @@ namespace CM_MindVision
                         for (int j = 0; j < panel_CCDCount.Controls.Count; j++)
                         {
                             RadioButton RaB = panel_CCDCount.Controls[j] as RadioButton;
-                            if (panel_CCDCount.Controls[i].Name == "CCD" + Class_ParIndex.ToString())
+                            if (RaB.Name != "raB_CCD" + Class_ParIndex.ToString())
                                 RaB.Checked = false;
                             else
                                 RaB.Checked = true;
@@ -235,8 +235,8 @@ namespace CM_MindVision
                 // Same name parsing as InitDateUI: "raB_CCD2" gives camera index 2.
                 int Id = int.Parse(RadB.Name.Split(new string[] { "CCD" }, StringSplitOptions.RemoveEmptyEntries)[1]);
                 tabControl_CCDSetting.Enabled = true;
-                UpDateCCDDateUI(Id);
                 Class_ParIndex = Id;
+                UpDateCCDDateUI(Id);
             }
         }
         /// <summary>
