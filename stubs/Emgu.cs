@@ -45,18 +45,13 @@ namespace Emgu.CV
         }
     }
 
-    public class Image<TColor, TDepth> : IDisposable where TColor : struct, Structure.IChannelCount
+    public class Image<TColor, TDepth> where TColor : struct, Structure.IChannelCount
     {
         public Mat Mat { get; }
 
         public Image(int width, int height, int stride, IntPtr scan0)
         {
             Mat = new Mat(width, height, new TColor().Channels, stride, scan0);
-        }
-
-        public void Dispose()
-        {
-            Mat.Dispose();
         }
     }
 }

@@ -197,8 +197,7 @@ namespace MVSDK
 
         public static CameraSdkStatus CameraSetResolutionForSnap(int hCamera, ref tSdkImageResolution pImageResolution)
         {
-            if (Set(hCamera, "Width", Math.Min(WidthMax, pImageResolution.iWidth)) != CameraSdkStatus.CAMERA_STATUS_SUCCESS)
-                return CameraSdkStatus.CAMERA_STATUS_INVALID_HANDLE;
+            Set(hCamera, "Width", Math.Min(WidthMax, pImageResolution.iWidth));
             return Set(hCamera, "Height", Math.Min(HeightMax, pImageResolution.iHeight));
         }
 
