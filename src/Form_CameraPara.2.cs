@@ -821,6 +821,7 @@ namespace CM_MindVision
             this.button2.TabIndex = 24;
             this.button2.Text = "保存";
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.btn_Save_Click);
             // 
             // groupBox2
             // 

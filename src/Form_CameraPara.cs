@@ -62,6 +62,9 @@ namespace CM_MindVision
                             else
                                 RaB.Checked = true;
                         }
+                        // Loads the stored configuration onto the camera first, so the values
+                        // shown reflect it.
+                        Class_Par.LoadCameraConfig(Class_ParIndex);
                         UpDateCCDDateUI(Class_ParIndex);
                         break;
                     }
@@ -77,9 +80,6 @@ namespace CM_MindVision
             // shown before.
             if (!Class_Par.m_ListPar[Class_ParIndex].m_Using)
                 return;
-            // Loads the stored configuration onto the camera first, so the values read below
-            // reflect it.
-            Class_Par.LoadCameraConfig(Class_ParIndex);
             int CameraObj = Class_Par.m_ListPar[Class_ParIndex].m_hCamera;
             //初始化Tabpage1设置
             //---图像处理
@@ -236,6 +236,9 @@ namespace CM_MindVision
                 int Id = int.Parse(RadB.Name.Split(new string[] { "CCD" }, StringSplitOptions.RemoveEmptyEntries)[1]);
                 tabControl_CCDSetting.Enabled = true;
                 Class_ParIndex = Id;
+                // Loads the stored configuration onto the camera first, so the values shown
+                // reflect it.
+                Class_Par.LoadCameraConfig(Id);
                 UpDateCCDDateUI(Id);
             }
         }

@@ -106,28 +106,32 @@ namespace CM_MindVision.Tests
             }
         }
 
-        [Fact]
-        public void Save_WritesTheSlotFlagsAndTheCameraFile()
+        [Theory]
+        [InlineData("btn_Save")]
+        [InlineData("button2")]
+        public void Save_OnEitherTab_WritesTheSlotFlagsAndTheCameraFile(string button)
         {
             Camera.InitCameraDevice();
             using (var form = new Form_CameraPara())
             {
                 form.Show();
                 Control<TextBox>(form, "ttB_CCDMode").Text = "7";
-                Control<Button>(form, "btn_Save").PerformClick();
+                Control<TabControl>(form, "tabControl_CCDSetting").SelectedTab = Control<Button>(form, button).Parent as TabPage;
+                Control<Button>(form, button).PerformClick();
             }
             Assert.Equal(new[] { 0, 7 }, new[] { XProfIniFile_CameraPara.Instance.ReadInt("MindVision0", "m_Open"), XProfIniFile_CameraPara.Instance.ReadInt("MindVision0", "m_CCDMode") });
             Assert.True(File.Exists(Class_Par.m_FileName + @"\MindVision\CCD0.config"));
         }
 
         [Fact]
-        public void Default_PutsTheCameraBackToItsDefaults()
+        public void Default_PutsTheCameraBackToItsDefaults_EvenWithASavedFile()
         {
             Camera.InitCameraDevice();
             MvApi.CameraSetContrast(Handle(0), 150);
             using (var form = new Form_CameraPara())
             {
                 form.Show();
+                Control<Button>(form, "btn_Save").PerformClick();
                 Control<Button>(form, "button_DefaultParam").PerformClick();
                 Assert.Equal(100, Contrast(0));
                 Assert.Equal(100, Control<TrackBar>(form, "trackBar_Contrast").Value);
