@@ -46,6 +46,7 @@ namespace CM_MindVision
             public Mat m_imgOut;//输出图像
             public IntPtr m_ImageBuffer;
             public IntPtr m_ImageBufferSnapshot;
+            public bool GetMat;//a software grab waits for the next frame
         }
         private List<tSdkCameraDevInfo> m_list_hDev = new List<tSdkCameraDevInfo>();//相机连接列表
         
@@ -138,7 +139,6 @@ namespace CM_MindVision
         private List<int> m_nExternFlowIndex = new List<int>();
         //外部触发加载的流程类型
         private List<CL_CCDBasicDataType.ExternTrigerType> m_externType = new List<CL_CCDBasicDataType.ExternTrigerType>();
-        bool GetMat = false;
 
         //m_numDevices 实际相机数量
         #endregion
@@ -271,7 +271,7 @@ namespace CM_MindVision
                             //设置回调
                             MvApi.CameraSetCallbackFunction(m_CameraList[i].m_hCamera, m_CameraList[i].m_CaptureCallback, m_CameraList[i].m_iCaptureCallbackCtx, ref m_CameraList[i].pCaptureCallOld);
                             // Starting acquisition here means callbacks begin immediately. Frames
-                            // in continuous mode are ignored until GetMat is armed.
+                            // in continuous mode are ignored until the camera's GetMat is armed.
                             CameraPlay(m_CameraList[i].m_hCamera);
                         }
 
@@ -293,10 +293,6 @@ namespace CM_MindVision
            
             int trigger = 0;//0连续采集，1软触发 2硬触发
             MvApi.CameraGetTriggerMode(hCamera, ref trigger);
-            // GetMat is one flag shared by all cameras. Frames of a camera not in hardware-trigger
-            // mode that arrive while it is false are dropped before any conversion or event
-            // signalling; hardware-triggered frames always go through.
-            if (!GetMat && trigger != 2) return;
             
             //生产指定相机的Mat类型
             int hindex = 0;
@@ -310,6 +306,10 @@ namespace CM_MindVision
                     break;
                 }
             }
+            // Each camera has its own GetMat flag. Frames of a camera not in hardware-trigger mode
+            // that arrive while its flag is false are dropped before any conversion or event
+            // signalling; hardware-triggered frames always go through.
+            if (!m_CameraList[hindex].GetMat && trigger != 2) return;
             // Colour frames are run through the ISP into the slot's own m_ImageBuffer, and the Mat
             // wraps that buffer with a stride of width * 3 bytes. The Mat wraps the buffer rather
             // than owning pixels, so the next colour frame overwrites the image a caller already
@@ -347,10 +347,10 @@ namespace CM_MindVision
             {
             }
             #endregion
-            // The event is set first and GetMat is cleared afterwards, so the waiting caller wakes
-            // as soon as m_imgOut is assigned.
+            // The event is set first and the camera's GetMat is cleared afterwards, so the waiting
+            // caller wakes as soon as m_imgOut is assigned.
             m_CameraList[hindex].GetMatManualResetEvent.Set();
-            GetMat = false;
+            m_CameraList[hindex].GetMat = false;
         }
         #endregion
 
@@ -409,12 +409,12 @@ namespace CM_MindVision
                 // The order matters: arm the flag, reset the event, then start the camera.
                 // Resetting after CameraPlay could erase a Set from a frame that arrived in
                 // between, and the wait would then time out.
-                GetMat = true;
+                m_CameraList[index].GetMat = true;
                 m_CameraList[index].GetMatManualResetEvent.Reset();
                 CameraPlay(Class_Par.m_ListPar[index].m_hCamera);
 
-                // The wait is 5000 ms. On timeout the method returns null, and GetMat stays true
-                // until some later frame clears it.
+                // The wait is 5000 ms. On timeout the method returns null, and the camera's GetMat
+                // stays true until a later frame of that camera clears it.
                 if (m_CameraList[index].GetMatManualResetEvent.WaitOne(5000))
                 {
                     return m_CameraList[index].m_imgOut;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Threading;
 using CL_CCDBasicDataType;
 using CM_MindVision;
 using Emgu.CV;
@@ -121,6 +122,23 @@ namespace CM_MindVision.Tests
             Assert.Equal(new[] { 640, 480, 3, 640 * 3, 100 }, new[] { colour.Width, colour.Height, colour.Channels, colour.Step, Pixel(colour, 0) });
             Mat mono = Camera.GetCameraIntptr(1);
             Assert.Equal(new[] { 640, 480, 1, 640, 100 }, new[] { mono.Width, mono.Height, mono.Channels, mono.Step, Pixel(mono, 0) });
+        }
+
+        [Fact]
+        public void GetCameraIntptr_WaitsForItsOwnCamera_WhileAnotherCameraDeliversAFrame()
+        {
+            Camera.InitCameraDevice();
+            // In software-trigger mode the stand-in camera 0 sends nothing when the grab starts it.
+            MvApi.CameraSetTriggerMode(Handle(0), 1);
+            Mat frame = null;
+            var grab = new Thread(() => frame = Camera.GetCameraIntptr(0));
+            grab.Start();
+            SpinWait.SpinUntil(() => grab.ThreadState == ThreadState.WaitSleepJoin, 5000);
+            MvApi.CameraPlay(Handle(1));
+            MvApi.CameraSetTriggerMode(Handle(0), 0);
+            MvApi.CameraPlay(Handle(0));
+            grab.Join();
+            Assert.NotNull(frame);
         }
 
         [Fact]
