@@ -310,10 +310,11 @@ namespace CM_MindVision
             // that arrive while its flag is false are dropped before any conversion or event
             // signalling; hardware-triggered frames always go through.
             if (!m_CameraList[hindex].GetMat && trigger != 2) return;
-            // Colour frames are run through the ISP into the slot's own m_ImageBuffer, and the Mat
-            // wraps that buffer with a stride of width * 3 bytes. The Mat wraps the buffer rather
-            // than owning pixels, so the next colour frame overwrites the image a caller already
-            // holds.
+            // Frames are run through the ISP into the slot's own m_ImageBuffer, and the Mat wraps
+            // that buffer with a stride of width * 3 bytes (colour) or width bytes (mono, MONO8
+            // output). The SDK's frame buffer is only valid during this callback. The Mat wraps the
+            // buffer rather than owning pixels, so the next stored frame overwrites the image a
+            // caller already holds.
             if (m_CameraList[hindex].tCameraCapability.sIspCapacity.bMonoSensor == 0)
             {
                 //不是黑白相机
@@ -329,8 +330,9 @@ namespace CM_MindVision
             }
             else
             {
+                MvApi.CameraImageProcess(m_CameraList[hindex].m_hCamera, pFrameBuffer, m_CameraList[hindex].m_ImageBuffer, ref pFrameHead);
                 //生成Mat图像
-                m_CameraList[hindex].m_imgOut = new Image<Gray, Byte>(pFrameHead.iWidth, pFrameHead.iHeight, pFrameHead.iWidth, pFrameBuffer).Mat;
+                m_CameraList[hindex].m_imgOut = new Image<Gray, Byte>(pFrameHead.iWidth, pFrameHead.iHeight, pFrameHead.iWidth, m_CameraList[hindex].m_ImageBuffer).Mat;
             }
             #region 硬触发时响应采集图像指令
             try

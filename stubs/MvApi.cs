@@ -236,7 +236,8 @@ namespace MVSDK
         }
 
         /// <summary>
-        /// Turns a raw frame into BGR24, each channel value * gain / 100, clamped to 255.
+        /// Turns a raw frame into BGR24, each channel value * gain / 100, clamped to 255; with the
+        /// output format MONO8 it copies the 8-bit frame as it is.
         /// </summary>
         public static CameraSdkStatus CameraImageProcess(int hCamera, IntPtr pbyIn, IntPtr pbyOut, ref tSdkFrameHead pFrInfo)
         {
@@ -245,6 +246,11 @@ namespace MVSDK
                 return CameraSdkStatus.CAMERA_STATUS_INVALID_HANDLE;
             var raw = new byte[pFrInfo.iWidth * pFrInfo.iHeight];
             Marshal.Copy(pbyIn, raw, 0, raw.Length);
+            if (camera.Values["IspOutFormat"] == (uint)emImageFormat.CAMERA_MEDIA_TYPE_MONO8)
+            {
+                Marshal.Copy(raw, 0, pbyOut, raw.Length);
+                return CameraSdkStatus.CAMERA_STATUS_SUCCESS;
+            }
             double[] gains = { camera.Values["GainB"], camera.Values["GainG"], camera.Values["GainR"] };
             var bgr = new byte[raw.Length * 3];
             for (int i = 0; i < bgr.Length; i++)
@@ -282,7 +288,8 @@ namespace MVSDK
         }
 
         /// <summary>
-        /// Parameter team 0xff is the factory defaults.
+        /// Parameter team 0xff is the factory defaults; the ISP output format that the program set
+        /// stays.
         /// </summary>
         public static CameraSdkStatus CameraLoadParameter(int hCamera, int iTeam)
         {
@@ -291,7 +298,7 @@ namespace MVSDK
                 return CameraSdkStatus.CAMERA_STATUS_INVALID_HANDLE;
             if (iTeam != 0xff)
                 return CameraSdkStatus.CAMERA_STATUS_FAILED;
-            camera.Values = new Dictionary<string, double>(Defaults);
+            camera.Values = new Dictionary<string, double>(Defaults) { ["IspOutFormat"] = camera.Values["IspOutFormat"] };
             return CameraSdkStatus.CAMERA_STATUS_SUCCESS;
         }
 

@@ -122,6 +122,10 @@ namespace CM_MindVision.Tests
             Assert.Equal(new[] { 640, 480, 3, 640 * 3, 100 }, new[] { colour.Width, colour.Height, colour.Channels, colour.Step, Pixel(colour, 0) });
             Mat mono = Camera.GetCameraIntptr(1);
             Assert.Equal(new[] { 640, 480, 1, 640, 100 }, new[] { mono.Width, mono.Height, mono.Channels, mono.Step, Pixel(mono, 0) });
+            // A later frame that no grab asked for leaves the grabbed mono frame as it was.
+            MvApi.CameraSetExposureTime(Handle(1), 3000);
+            MvApi.CameraPlay(Handle(1));
+            Assert.Equal(100, Pixel(mono, 0));
         }
 
         [Fact]
