@@ -340,14 +340,15 @@ namespace CM_MindVision
             int CameraObj = Class_Par.m_ListPar[Class_ParIndex].m_hCamera;
             if (this.ActiveControl != (Control)sender)
                 return;
-            // Empty text is ignored so the box can be cleared while typing. Non-numeric text
-            // throws FormatException, and a value outside 0..200 throws on the slider before the
-            // camera is set.
+            // Empty text is ignored so the box can be cleared while typing. Non-numeric text and a
+            // value outside the slider's 0..200 are ignored the same way, and the camera is not set.
             if (textBox_Contrast.Text == "")
             {
                 return;
             }
-            int pContrast = Convert.ToInt32(textBox_Contrast.Text);
+            int pContrast;
+            if (!int.TryParse(textBox_Contrast.Text, out pContrast) || pContrast < trackBar_Contrast.Minimum || pContrast > trackBar_Contrast.Maximum)
+                return;
             trackBar_Contrast.Value = pContrast;
             MVSDK.MvApi.CameraSetContrast(CameraObj, pContrast);
         }
@@ -361,10 +362,14 @@ namespace CM_MindVision
             {
                 return;
             }
-            // Parsed with the current culture. The cast truncates, so 2.505 becomes 250. A result
-            // outside 0..1000 throws on the slider.
-            double dGamma = Convert.ToDouble(textBox_Gamma.Text);
+            // Parsed with the current culture. The cast truncates, so 2.505 becomes 250. Text that
+            // is no number, or a result outside the slider's 0..1000, is ignored.
+            double dGamma;
+            if (!double.TryParse(textBox_Gamma.Text, out dGamma))
+                return;
             int Gamma = (int)(dGamma * 100);
+            if (Gamma < trackBar_Gamma.Minimum || Gamma > trackBar_Gamma.Maximum)
+                return;
             trackBar_Gamma.Value = Gamma;
             MVSDK.MvApi.CameraSetGamma(CameraObj, Gamma);
         }
@@ -378,7 +383,9 @@ namespace CM_MindVision
             {
                 return;
             }
-            int pSharpness = Convert.ToInt32(textBox_Sharpness.Text);
+            int pSharpness;
+            if (!int.TryParse(textBox_Sharpness.Text, out pSharpness) || pSharpness < trackBar_Sharpness.Minimum || pSharpness > trackBar_Sharpness.Maximum)
+                return;
             trackBar_Sharpness.Value = pSharpness;
             MVSDK.MvApi.CameraSetSharpness(CameraObj, pSharpness);
         }
@@ -419,8 +426,10 @@ namespace CM_MindVision
         private void button_SetJetterTime_Click(object sender, EventArgs e)
         {
             int CameraObj = Class_Par.m_ListPar[Class_ParIndex].m_hCamera;
-            // Convert.ToUInt32 throws on empty, negative or non-numeric text, and nothing is sent.
-            uint puJitterTime = Convert.ToUInt32(textBox_JetterTime.Text);
+            // Empty, negative or non-numeric text is ignored, and nothing is sent.
+            uint puJitterTime;
+            if (!uint.TryParse(textBox_JetterTime.Text, out puJitterTime))
+                return;
             MVSDK.MvApi.CameraSetExtTrigJitterTime(CameraObj, puJitterTime);
         }
         //相机输出模式
@@ -455,9 +464,11 @@ namespace CM_MindVision
         private void button_SetStrobeDelay_Click(object sender, EventArgs e)
         {
             int CameraObj = Class_Par.m_ListPar[Class_ParIndex].m_hCamera;
-            // Parsed as int and then cast, so -1 becomes 4294967295. The pulse width handler below
-            // behaves the same.
-            int puDelayTimeUs = Convert.ToInt32(textBox_StrobeDelayTime.Text);
+            // Parsed as int and then cast, so -1 becomes 4294967295; text that is no integer is
+            // ignored. The pulse width handler below behaves the same.
+            int puDelayTimeUs;
+            if (!int.TryParse(textBox_StrobeDelayTime.Text, out puDelayTimeUs))
+                return;
             MVSDK.MvApi.CameraSetStrobeDelayTime(CameraObj, (uint)puDelayTimeUs);
         }
         /// <summary>
@@ -466,7 +477,9 @@ namespace CM_MindVision
         private void button_SetStrobePulseWidth_Click(object sender, EventArgs e)
         {
             int CameraObj = Class_Par.m_ListPar[Class_ParIndex].m_hCamera;
-            int puPulseWidthUs = Convert.ToInt32(textBox_StrobePulseWidth.Text);
+            int puPulseWidthUs;
+            if (!int.TryParse(textBox_StrobePulseWidth.Text, out puPulseWidthUs))
+                return;
             MVSDK.MvApi.CameraSetStrobePulseWidth(CameraObj, (uint)puPulseWidthUs);
         }
 

@@ -107,6 +107,30 @@ namespace CM_MindVision.Tests
         }
 
         [Theory]
+        [InlineData("textBox_Contrast", "-", null)]
+        [InlineData("textBox_Contrast", "201", null)]
+        [InlineData("textBox_Gamma", "10.5", null)]
+        [InlineData("textBox_JetterTime", "-", "button_SetJetterTime")]
+        public void TypedText_ThatIsNoValueTheControlTakes_LeavesTheCameraAsItWas(string box, string text, string button)
+        {
+            Camera.InitCameraDevice();
+            using (var form = new Form_CameraPara())
+            {
+                form.Show();
+                TextBox textBox = Control<TextBox>(form, box);
+                form.ActiveControl = textBox;
+                textBox.Text = text;
+                if (button != null)
+                    Control<Button>(form, button).PerformClick();
+                int gamma = 0;
+                uint jitter = 1;
+                MvApi.CameraGetGamma(Handle(0), ref gamma);
+                MvApi.CameraGetExtTrigJitterTime(Handle(0), ref jitter);
+                Assert.Equal(new[] { 100, 100, 0 }, new[] { Contrast(0), gamma, (int)jitter });
+            }
+        }
+
+        [Theory]
         [InlineData("btn_Save")]
         [InlineData("button2")]
         public void Save_OnEitherTab_WritesTheSlotFlagsAndTheCameraFile(string button)
