@@ -214,8 +214,9 @@ namespace CM_MindVision
                         status = MvApi.CameraInit(ref m_CameraList[i].m_hDev, -1, -1, ref m_CameraList[i].m_hCamera);
                         if (CameraSdkStatus.CAMERA_STATUS_SUCCESS != status)
                         {
-                            // One camera failing init makes the whole call report zero devices,
-                            // even if earlier cameras were opened.
+                            // One camera failing init makes the whole call report zero devices;
+                            // the cameras opened before it are closed and released again.
+                            CloseCameraDevice();
                             m_numDevices = 0;
                             string Message = string.Format("相机初始化错误，错误码{0},错误原因是", status);
                             string ErrorMessage = MvApi.CameraGetErrorString(status);
@@ -474,6 +475,7 @@ namespace CM_MindVision
         {
             Form_CameraPara form_CameraPara = new Form_CameraPara();
             form_CameraPara.ShowDialog();
+            form_CameraPara.Dispose();
         }
         #endregion
 
@@ -481,7 +483,7 @@ namespace CM_MindVision
         public override void CloseCameraDevice()
         {
             // This loop runs over m_numDevices, which is 0 after any failed init, so in that case
-            // nothing is paused or uninitialised.
+            // nothing is paused or uninitialised here; the failed init has closed its cameras.
             for (int i = 0; i < m_numDevices; i++)
             {
                 if(m_CameraList[i].m_imgOut != null)
@@ -491,6 +493,9 @@ namespace CM_MindVision
                 CameraPause(m_CameraList[i].m_hCamera);
                 CameraUnInit(m_CameraList[i].m_hCamera);
                 m_CameraList[i].m_hCamera = 0;
+                Marshal.FreeHGlobal(m_CameraList[i].m_ImageBuffer);
+                Marshal.FreeHGlobal(m_CameraList[i].m_ImageBufferSnapshot);
+                m_CameraList[i].m_ImageBuffer = m_CameraList[i].m_ImageBufferSnapshot = IntPtr.Zero;
             }
 
         }
