@@ -30,7 +30,7 @@ namespace CM_MindVision
         /// <summary>
         /// Selector names end in a zero-based index that is parsed at runtime, while the captions
         /// are one-based (raB_CCD0 reads "CCD1"). Renaming a selector breaks the int.Parse. All six
-        /// start hidden and share raB_CCD1_Click.
+        /// start hidden and share raB_CCD_Click.
         /// </summary>
         private System.Windows.Forms.RadioButton raB_CCD5;
         private System.Windows.Forms.RadioButton raB_CCD4;
@@ -62,7 +62,7 @@ namespace CM_MindVision
         /// <summary>
         /// Item order is the SDK polarity value, because the index is sent as is.
         /// </summary>
-        private System.Windows.Forms.ComboBox comboBox_StrobePriority;
+        private System.Windows.Forms.ComboBox comboBox_StrobePolarity;
         /// <summary>
         /// Item order is the SDK trigger signal type.
         /// </summary>
@@ -97,10 +97,7 @@ namespace CM_MindVision
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.CheckBox checkBox_InverseImage;
         private System.Windows.Forms.CheckBox checkBox_MonoMode;
-        /// <summary>
-        /// Saturation slider.
-        /// </summary>
-        private System.Windows.Forms.TrackBar trackBar4;
+        private System.Windows.Forms.TrackBar trackBar_Saturation;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.TrackBar trackBar_BlueGain;
@@ -116,10 +113,7 @@ namespace CM_MindVision
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label label7;
-        /// <summary>
-        /// One-shot white balance button.
-        /// </summary>
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button_OnceWB;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label4;
@@ -130,7 +124,7 @@ namespace CM_MindVision
         /// Saved into m_Open of the current camera.
         /// </summary>
         private System.Windows.Forms.CheckBox checkBox_Using;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btn_SaveColor;
         private System.Windows.Forms.Button button_DefaultParam;
         /// <summary>
         /// 设计器支持所需的方法 - 不要修改
@@ -188,15 +182,15 @@ namespace CM_MindVision
             this.label17 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
             this.label15 = new System.Windows.Forms.Label();
-            this.comboBox_StrobePriority = new System.Windows.Forms.ComboBox();
+            this.comboBox_StrobePolarity = new System.Windows.Forms.ComboBox();
             this.comboBox_ExtSignalMode = new System.Windows.Forms.ComboBox();
             this.comboBox_TriggerMode = new System.Windows.Forms.ComboBox();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btn_SaveColor = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.checkBox_InverseImage = new System.Windows.Forms.CheckBox();
             this.checkBox_MonoMode = new System.Windows.Forms.CheckBox();
-            this.trackBar4 = new System.Windows.Forms.TrackBar();
+            this.trackBar_Saturation = new System.Windows.Forms.TrackBar();
             this.label13 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
             this.trackBar_BlueGain = new System.Windows.Forms.TrackBar();
@@ -212,7 +206,7 @@ namespace CM_MindVision
             this.label10 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.button_OnceWB = new System.Windows.Forms.Button();
             this.label6 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
@@ -228,7 +222,7 @@ namespace CM_MindVision
             this.groupBox4.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.groupBox2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.trackBar4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar_Saturation)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_BlueGain)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_GreenGain)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_RedGain)).BeginInit();
@@ -259,7 +253,7 @@ namespace CM_MindVision
             this.raB_CCD5.Text = "CCD6";
             this.raB_CCD5.UseVisualStyleBackColor = true;
             this.raB_CCD5.Visible = false;
-            this.raB_CCD5.Click += new System.EventHandler(this.raB_CCD1_Click);
+            this.raB_CCD5.Click += new System.EventHandler(this.raB_CCD_Click);
             // 
             // raB_CCD4
             // 
@@ -272,7 +266,7 @@ namespace CM_MindVision
             this.raB_CCD4.Text = "CCD5";
             this.raB_CCD4.UseVisualStyleBackColor = true;
             this.raB_CCD4.Visible = false;
-            this.raB_CCD4.Click += new System.EventHandler(this.raB_CCD1_Click);
+            this.raB_CCD4.Click += new System.EventHandler(this.raB_CCD_Click);
             // 
             // raB_CCD3
             // 
@@ -285,7 +279,7 @@ namespace CM_MindVision
             this.raB_CCD3.Text = "CCD4";
             this.raB_CCD3.UseVisualStyleBackColor = true;
             this.raB_CCD3.Visible = false;
-            this.raB_CCD3.Click += new System.EventHandler(this.raB_CCD1_Click);
+            this.raB_CCD3.Click += new System.EventHandler(this.raB_CCD_Click);
             // 
             // raB_CCD2
             // 
@@ -298,7 +292,7 @@ namespace CM_MindVision
             this.raB_CCD2.Text = "CCD3";
             this.raB_CCD2.UseVisualStyleBackColor = true;
             this.raB_CCD2.Visible = false;
-            this.raB_CCD2.Click += new System.EventHandler(this.raB_CCD1_Click);
+            this.raB_CCD2.Click += new System.EventHandler(this.raB_CCD_Click);
             // 
             // raB_CCD1
             // 
@@ -311,7 +305,7 @@ namespace CM_MindVision
             this.raB_CCD1.Text = "CCD2";
             this.raB_CCD1.UseVisualStyleBackColor = true;
             this.raB_CCD1.Visible = false;
-            this.raB_CCD1.Click += new System.EventHandler(this.raB_CCD1_Click);
+            this.raB_CCD1.Click += new System.EventHandler(this.raB_CCD_Click);
             // 
             // raB_CCD0
             // 
@@ -324,7 +318,7 @@ namespace CM_MindVision
             this.raB_CCD0.Text = "CCD1";
             this.raB_CCD0.UseVisualStyleBackColor = true;
             this.raB_CCD0.Visible = false;
-            this.raB_CCD0.Click += new System.EventHandler(this.raB_CCD1_Click);
+            this.raB_CCD0.Click += new System.EventHandler(this.raB_CCD_Click);
             // 
             // tabControl_CCDSetting
             // 
@@ -614,7 +608,7 @@ namespace CM_MindVision
             this.groupBox4.Controls.Add(this.label17);
             this.groupBox4.Controls.Add(this.label16);
             this.groupBox4.Controls.Add(this.label15);
-            this.groupBox4.Controls.Add(this.comboBox_StrobePriority);
+            this.groupBox4.Controls.Add(this.comboBox_StrobePolarity);
             this.groupBox4.Controls.Add(this.comboBox_ExtSignalMode);
             this.groupBox4.Controls.Add(this.comboBox_TriggerMode);
             this.groupBox4.Location = new System.Drawing.Point(411, 6);
@@ -762,18 +756,18 @@ namespace CM_MindVision
             this.label15.TabIndex = 14;
             this.label15.Text = "采集模式：";
             // 
-            // comboBox_StrobePriority
+            // comboBox_StrobePolarity
             // 
-            this.comboBox_StrobePriority.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_StrobePriority.FormattingEnabled = true;
-            this.comboBox_StrobePriority.Items.AddRange(new object[] {
+            this.comboBox_StrobePolarity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_StrobePolarity.FormattingEnabled = true;
+            this.comboBox_StrobePolarity.Items.AddRange(new object[] {
             "高电平有效",
             "低电平有效"});
-            this.comboBox_StrobePriority.Location = new System.Drawing.Point(153, 124);
-            this.comboBox_StrobePriority.Name = "comboBox_StrobePriority";
-            this.comboBox_StrobePriority.Size = new System.Drawing.Size(193, 20);
-            this.comboBox_StrobePriority.TabIndex = 0;
-            this.comboBox_StrobePriority.SelectedIndexChanged += new System.EventHandler(this.comboBox_StrobePriority_SelectedIndexChanged);
+            this.comboBox_StrobePolarity.Location = new System.Drawing.Point(153, 124);
+            this.comboBox_StrobePolarity.Name = "comboBox_StrobePolarity";
+            this.comboBox_StrobePolarity.Size = new System.Drawing.Size(193, 20);
+            this.comboBox_StrobePolarity.TabIndex = 0;
+            this.comboBox_StrobePolarity.SelectedIndexChanged += new System.EventHandler(this.comboBox_StrobePolarity_SelectedIndexChanged);
             // 
             // comboBox_ExtSignalMode
             // 
@@ -804,7 +798,7 @@ namespace CM_MindVision
             // tabPage2
             // 
             this.tabPage2.BackColor = System.Drawing.Color.Silver;
-            this.tabPage2.Controls.Add(this.button2);
+            this.tabPage2.Controls.Add(this.btn_SaveColor);
             this.tabPage2.Controls.Add(this.groupBox2);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
@@ -813,21 +807,21 @@ namespace CM_MindVision
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "彩色相机设置";
             // 
-            // button2
+            // btn_SaveColor
             // 
-            this.button2.Location = new System.Drawing.Point(728, 367);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 40);
-            this.button2.TabIndex = 24;
-            this.button2.Text = "保存";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.btn_Save_Click);
+            this.btn_SaveColor.Location = new System.Drawing.Point(728, 367);
+            this.btn_SaveColor.Name = "btn_SaveColor";
+            this.btn_SaveColor.Size = new System.Drawing.Size(75, 40);
+            this.btn_SaveColor.TabIndex = 24;
+            this.btn_SaveColor.Text = "保存";
+            this.btn_SaveColor.UseVisualStyleBackColor = true;
+            this.btn_SaveColor.Click += new System.EventHandler(this.btn_Save_Click);
             // 
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.checkBox_InverseImage);
             this.groupBox2.Controls.Add(this.checkBox_MonoMode);
-            this.groupBox2.Controls.Add(this.trackBar4);
+            this.groupBox2.Controls.Add(this.trackBar_Saturation);
             this.groupBox2.Controls.Add(this.label13);
             this.groupBox2.Controls.Add(this.label14);
             this.groupBox2.Controls.Add(this.trackBar_BlueGain);
@@ -843,7 +837,7 @@ namespace CM_MindVision
             this.groupBox2.Controls.Add(this.label10);
             this.groupBox2.Controls.Add(this.label9);
             this.groupBox2.Controls.Add(this.label7);
-            this.groupBox2.Controls.Add(this.button1);
+            this.groupBox2.Controls.Add(this.button_OnceWB);
             this.groupBox2.Controls.Add(this.label6);
             this.groupBox2.Controls.Add(this.label5);
             this.groupBox2.Controls.Add(this.label4);
@@ -877,13 +871,13 @@ namespace CM_MindVision
             this.checkBox_MonoMode.UseVisualStyleBackColor = true;
             this.checkBox_MonoMode.CheckedChanged += new System.EventHandler(this.checkBox_MonoMode_CheckedChanged);
             // 
-            // trackBar4
+            // trackBar_Saturation
             // 
-            this.trackBar4.Location = new System.Drawing.Point(163, 171);
-            this.trackBar4.Name = "trackBar4";
-            this.trackBar4.Size = new System.Drawing.Size(190, 45);
-            this.trackBar4.TabIndex = 12;
-            this.trackBar4.Scroll += new System.EventHandler(this.trackBar4_Scroll);
+            this.trackBar_Saturation.Location = new System.Drawing.Point(163, 171);
+            this.trackBar_Saturation.Name = "trackBar_Saturation";
+            this.trackBar_Saturation.Size = new System.Drawing.Size(190, 45);
+            this.trackBar_Saturation.TabIndex = 12;
+            this.trackBar_Saturation.Scroll += new System.EventHandler(this.trackBar_Saturation_Scroll);
             // 
             // label13
             // 
@@ -1009,15 +1003,15 @@ namespace CM_MindVision
             this.label7.TabIndex = 2;
             this.label7.Text = "0";
             // 
-            // button1
+            // button_OnceWB
             // 
-            this.button1.Location = new System.Drawing.Point(14, 139);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(369, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "一键白平衡";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.button_OnceWB.Location = new System.Drawing.Point(14, 139);
+            this.button_OnceWB.Name = "button_OnceWB";
+            this.button_OnceWB.Size = new System.Drawing.Size(369, 23);
+            this.button_OnceWB.TabIndex = 1;
+            this.button_OnceWB.Text = "一键白平衡";
+            this.button_OnceWB.UseVisualStyleBackColor = true;
+            this.button_OnceWB.Click += new System.EventHandler(this.button_OnceWB_Click);
             // 
             // label6
             // 
@@ -1084,7 +1078,7 @@ namespace CM_MindVision
             this.tabPage2.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.trackBar4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBar_Saturation)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_BlueGain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_GreenGain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_RedGain)).EndInit();

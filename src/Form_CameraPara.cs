@@ -164,7 +164,7 @@ namespace CM_MindVision
             int pStrobePolarity = 0;
             MVSDK.MvApi.CameraGetStrobePolarity(CameraObj, ref pStrobePolarity);
             // The SDK value is the item index: 0 is active high, 1 is active low.
-            comboBox_StrobePriority.SelectedIndex = pStrobePolarity;
+            comboBox_StrobePolarity.SelectedIndex = pStrobePolarity;
             //闪光灯延时
             UInt32 puDelayTimeUs = 0;
             MVSDK.MvApi.CameraGetStrobeDelayTime(CameraObj, ref puDelayTimeUs);
@@ -200,8 +200,8 @@ namespace CM_MindVision
             int pSaturation = 0;
             MVSDK.MvApi.CameraGetSaturation (CameraObj,ref pSaturation); //饱和度
             // Saturation range 0..100, matching the end labels.
-            trackBar4.SetRange(0, 100);
-            trackBar4.Value = pSaturation;
+            trackBar_Saturation.SetRange(0, 100);
+            trackBar_Saturation.Value = pSaturation;
             textBox_Saturation.Text = pSaturation.ToString();
             // Value is reused for each flag, so it is reset before the next read.
             Value = 0;
@@ -219,7 +219,7 @@ namespace CM_MindVision
         /// <summary>
         /// 选择CCD
         /// </summary>
-        private void raB_CCD1_Click(object sender, EventArgs e)
+        private void raB_CCD_Click(object sender, EventArgs e)
         {
             // Ignores Click unless the sender holds focus, so only the operator's own click
             // switches camera.
@@ -453,10 +453,10 @@ namespace CM_MindVision
         /// <summary>
         /// 闪光灯信号有效极性
         /// </summary>
-        private void comboBox_StrobePriority_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox_StrobePolarity_SelectedIndexChanged(object sender, EventArgs e)
         {
             int CameraObj = Class_Par.m_ListPar[Class_ParIndex].m_hCamera;
-            MVSDK.MvApi.CameraSetStrobePolarity(CameraObj, this.comboBox_StrobePriority.SelectedIndex);
+            MVSDK.MvApi.CameraSetStrobePolarity(CameraObj, this.comboBox_StrobePolarity.SelectedIndex);
         }
         /// <summary>
         /// 闪光灯延时
@@ -485,7 +485,7 @@ namespace CM_MindVision
 
         
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button_OnceWB_Click(object sender, EventArgs e)
         {
             int CameraObj = Class_Par.m_ListPar[Class_ParIndex].m_hCamera;
             // After one-shot white balance, the gains are read back so the sliders and text boxes
@@ -587,13 +587,13 @@ namespace CM_MindVision
             }
         }
 
-        private void trackBar4_Scroll(object sender, EventArgs e)
+        private void trackBar_Saturation_Scroll(object sender, EventArgs e)
         {
             int CameraObj = Class_Par.m_ListPar[Class_ParIndex].m_hCamera;
             if (this.ActiveControl != (Control)sender)
                 return;
             // Slider range 0..100, set in UpDateCCDDateUI.
-            int Saturation = trackBar4.Value;
+            int Saturation = trackBar_Saturation.Value;
             textBox_Saturation.Text = Saturation.ToString();
             MVSDK.MvApi.CameraSetSaturation(CameraObj, Saturation);
         }

@@ -96,7 +96,7 @@ namespace CM_MindVision.Tests
                 gamma.Value = 250;
                 Operate(form, gamma, "trackBar_Gamma_Scroll");
                 Control<TabControl>(form, "tabControl_CCDSetting").SelectedIndex = 1;
-                Control<Button>(form, "button1").PerformClick();
+                Control<Button>(form, "button_OnceWB").PerformClick();
                 int enable, mode, useWeight, cameraGamma = 0, red = 0, green = 0, blue = 0;
                 MvApi.CameraGetDenoise3DParams(Handle(0), out enable, out mode, out useWeight, null);
                 MvApi.CameraGetGamma(Handle(0), ref cameraGamma);
@@ -132,7 +132,7 @@ namespace CM_MindVision.Tests
 
         [Theory]
         [InlineData("btn_Save")]
-        [InlineData("button2")]
+        [InlineData("btn_SaveColor")]
         public void Save_OnEitherTab_WritesTheSlotFlagsAndTheCameraFile(string button)
         {
             Camera.InitCameraDevice();
