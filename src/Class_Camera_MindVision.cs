@@ -12,10 +12,6 @@ using System.Threading;
 using Emgu;
 using MVSDK;
 using static MVSDK.MvApi;
-using tSdkCameraDevInfo = MVSDK.tSdkCameraDevInfo;
-using CAMERA_SNAP_PROC = MVSDK.CAMERA_SNAP_PROC;
-using tSdkCameraCapbility = MVSDK.tSdkCameraCapbility;
-using IntPtr = System.IntPtr;
 
 namespace CM_MindVision
 {
@@ -369,7 +365,7 @@ namespace CM_MindVision
                     return;
                 }
                 //设置曝光时间
-                CameraSdkStatus baoguangstate = MvApi.CameraSetExposureTime(m_CameraList[index].m_hCamera, (double)Exposure);
+                CameraSdkStatus baoguangstate = MvApi.CameraSetExposureTime(m_CameraList[index].m_hCamera, Exposure);
                 if (baoguangstate != CameraSdkStatus.CAMERA_STATUS_SUCCESS)
                 {
                     CL_LogNote.Class_Note.Instance.ShowNote("设置曝光异常" + baoguangstate.ToString());

@@ -99,7 +99,7 @@ namespace CM_MindVision
             trackBar_Gamma.Value = pGamma;
             // Gamma is held in hundredths, so a camera value of 250 is shown as 2.5. The 0..1000
             // range shows as 0.0..10.0.
-            double dgamma = (double)pGamma/(double)100;
+            double dgamma = (double)pGamma/100;
             textBox_Gamma.Text = dgamma.ToString();
             //锐度
             int pSharpness = 0;
@@ -287,7 +287,7 @@ namespace CM_MindVision
             int Gamma = trackBar_Gamma.Value;
             // The slider holds hundredths and the text shows units: 150 is shown as 1.5, and 150
             // is sent to the camera.
-            double dgamma = (double)Gamma / (double)100;
+            double dgamma = (double)Gamma / 100;
             textBox_Gamma.Text = dgamma.ToString();
             int CameraObj = Class_Par.m_ListPar[Class_ParIndex].m_hCamera;
             MVSDK.MvApi.CameraSetGamma(CameraObj, Gamma);
