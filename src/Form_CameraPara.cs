@@ -186,7 +186,7 @@ namespace CM_MindVision
             trackBar_BlueGain.SetRange(0,399);
             int pGainR = 0;
             int pGainG = 0;
-            int pGainB = pGainG = pGainR;
+            int pGainB = 0;
             MVSDK.MvApi.CameraGetGain (CameraObj,ref pGainR, ref pGainG, ref pGainB);	//读取增益
             trackBar_RedGain.Value = pGainR;
             trackBar_GreenGain.Value = pGainG;
@@ -493,7 +493,6 @@ namespace CM_MindVision
             MVSDK.MvApi.CameraSetOnceWB(CameraObj);//一键白平衡
 
             int pGainR = 0, pGainG = 0, pGainB = 0;
-            pGainB = pGainG = pGainR;
             MVSDK.MvApi.CameraGetGain(CameraObj, ref pGainR, ref  pGainG, ref pGainB);	//读取增益
             trackBar_RedGain.Value = pGainR;
             trackBar_GreenGain.Value = pGainG;
