@@ -306,7 +306,7 @@ namespace CM_MindVision
             // Each camera has its own GetMat flag. Frames of a camera not in hardware-trigger mode
             // that arrive while its flag is false are dropped before any conversion or event
             // signalling; hardware-triggered frames always go through.
-            if (!m_CameraList[hindex].GetMat && trigger != 2) return;
+            if (!m_CameraList[hindex].GetMat && trigger != (int)TiggerModeEnum.ExternalTriggering) return;
             // Frames are run through the ISP into the slot's own m_ImageBuffer, and the Mat wraps
             // that buffer with a stride of width * 3 bytes (colour) or width bytes (mono, MONO8
             // output). The SDK's frame buffer is only valid during this callback. The Mat wraps the
@@ -335,7 +335,7 @@ namespace CM_MindVision
             try
             {
             //此处不检查，主要是因为软触发切硬触发的转移，导致在拿完图的时候转移会报错，由于理解不深，因此通过try捕获异常处理
-            if (trigger == 2)
+            if (trigger == (int)TiggerModeEnum.ExternalTriggering)
             {
                 // For hardware-triggered frames, the camera's configured m_CCDMode is passed on to
                 // the main flow. Exceptions from the main flow are swallowed here.
@@ -397,7 +397,7 @@ namespace CM_MindVision
                 MvApi.CameraGetTriggerMode(Class_Par.m_ListPar[index].m_hCamera, ref trigger);
                 // In hardware trigger mode (2), the last image stored by the callback is returned
                 // without waiting. This can be null, or it can be an older frame.
-                if (trigger == 2)
+                if (trigger == (int)TiggerModeEnum.ExternalTriggering)
                 {
                     return m_CameraList[index].m_imgOut;
                 }
@@ -627,7 +627,7 @@ namespace CM_MindVision
                 if (MvApi.CameraSetTriggerMode(Class_Par.m_ListPar[CCDIndex].m_hCamera, TiggerMode) == CameraSdkStatus.CAMERA_STATUS_SUCCESS)
                 {
                     //如果转为硬触发需要开启
-                    if (TiggerMode == 2)
+                    if (tiggerModeEnum == TiggerModeEnum.ExternalTriggering)
                     {
                         MvApi.CameraPlay(Class_Par.m_ListPar[CCDIndex].m_hCamera);
                     }

@@ -141,8 +141,8 @@ namespace CM_MindVision
             MVSDK.MvApi.CameraGetTriggerMode(CameraObj, ref pTriggerMode);
             // SDK mode 2 is hard trigger (item 1) and mode 0 is continuous (item 0). Any other
             // mode leaves the selection unchanged.
-            if (pTriggerMode == 2) comboBox_TriggerMode.SelectedIndex = 1;
-            if (pTriggerMode == 0) comboBox_TriggerMode.SelectedIndex = 0;
+            if (pTriggerMode == (int)TiggerModeEnum.ExternalTriggering) comboBox_TriggerMode.SelectedIndex = 1;
+            if (pTriggerMode == (int)TiggerModeEnum.ConsecutiveCollection) comboBox_TriggerMode.SelectedIndex = 0;
             //外触发电平极性
             int pTriggerSignalType = 0;
             MVSDK.MvApi.CameraGetExtTrigSignalType(CameraObj, ref pTriggerSignalType);
@@ -398,15 +398,15 @@ namespace CM_MindVision
             // UpDateCCDDateUI.
             if (comboBox_TriggerMode.SelectedIndex == 0)
             {
-                TriggerMode = 0;
+                TriggerMode = (int)TiggerModeEnum.ConsecutiveCollection;
             }
             else if (comboBox_TriggerMode.SelectedIndex == 1)
             {
-                TriggerMode = 2;
+                TriggerMode = (int)TiggerModeEnum.ExternalTriggering;
             }
             MVSDK.MvApi.CameraSetTriggerMode(CameraObj, TriggerMode);
             // CameraPlay is called only after switching to hard trigger mode.
-            if (TriggerMode == 2)
+            if (TriggerMode == (int)TiggerModeEnum.ExternalTriggering)
                 // 开启相机
                 MVSDK.MvApi.CameraPlay(CameraObj);
         }
