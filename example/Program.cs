@@ -1,5 +1,5 @@
-// Example host: does the host program's part and no more. It creates the camera plug-in and calls
-// one job for each command that it reads from standard input (see README.md).
+// Example host: does the host program's part and no more. It creates the camera plug-in and runs
+// each command that it reads from standard input (see README.md).
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
