@@ -312,11 +312,11 @@ namespace CM_MindVision
             // output). The SDK's frame buffer is only valid during this callback. The Mat wraps the
             // buffer rather than owning pixels, so the next stored frame overwrites the image a
             // caller already holds.
+            //将m_ImageBuffer转换成pFrameBuffer
+            MvApi.CameraImageProcess(m_CameraList[hindex].m_hCamera, pFrameBuffer, m_CameraList[hindex].m_ImageBuffer, ref pFrameHead);
             if (m_CameraList[hindex].tCameraCapability.sIspCapacity.bMonoSensor == 0)
             {
                 //不是黑白相机
-                //将m_ImageBuffer转换成pFrameBuffer
-                MvApi.CameraImageProcess(m_CameraList[hindex].m_hCamera, pFrameBuffer, m_CameraList[hindex].m_ImageBuffer, ref pFrameHead);
                 //实时显示
                 MvApi.CameraImageOverlay(m_CameraList[hindex].m_hCamera, m_CameraList[hindex].m_ImageBuffer, ref pFrameHead);
                 MvApi.CameraDisplayRGB24(m_CameraList[hindex].m_hCamera, m_CameraList[hindex].m_ImageBuffer, ref pFrameHead);
@@ -327,7 +327,6 @@ namespace CM_MindVision
             }
             else
             {
-                MvApi.CameraImageProcess(m_CameraList[hindex].m_hCamera, pFrameBuffer, m_CameraList[hindex].m_ImageBuffer, ref pFrameHead);
                 //生成Mat图像
                 m_CameraList[hindex].m_imgOut = new Image<Gray, Byte>(pFrameHead.iWidth, pFrameHead.iHeight, pFrameHead.iWidth, m_CameraList[hindex].m_ImageBuffer).Mat;
             }
